@@ -1,0 +1,8 @@
+namespace SX_PDF_LIB_NET
+{
+	public enum PDF_PLAIN_TEXT_INFO
+	{
+				PDF_PLAIN_TEXT_INFO_NONE,
+				PDF_PLAIN_TEXT_INFO_NEWLINE
+	}
+}

@@ -1,0 +1,10 @@
+namespace SX_PDF_LIB_NET
+{
+	public enum PDF_SIGN_TYPE
+	{
+				PDF_SIGN_TYPE_PKCS1 = 0,
+				PDF_SIGN_TYPE_PKCS7 = 1,
+				PDF_SIGN_TYPE_PKCS7_DETACHED = 2,
+				PDF_SIGN_TYPE_UNDEFINED = -1
+	}
+}
