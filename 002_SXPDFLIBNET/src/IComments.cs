@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+namespace SX_PDF_LIB_NET
+{
+	[ComVisible(true)]
+	public interface IComments
+	{
+	}
+}
