@@ -139,6 +139,8 @@ namespace jalvovik
                             }
                         }
 
+                        UpgradeFiles(dir, docDir);
+
                         MainWnd.Instance.progressBar.Value = 50;
 
                         // Each user database is filled with rows missing from the shipped one
@@ -390,7 +392,7 @@ namespace jalvovik
                     int childCnt = 0;
                     for (XmlNode node = copyLocations[i].FirstChild; node != null; node = node.NextSibling)
                     {
-                        XmlAttribute attrsrcDir = node.Attributes["Location"];
+                        XmlAttribute attrsrcDir = node.Attributes != null ? node.Attributes["Location"] : null;
                         childCnt++;
                         
                         MainWnd.Instance.progressBar.Value = Convert.ToInt32(
@@ -435,7 +437,7 @@ namespace jalvovik
         /// Returns the named attribute of the first element with that tag name, or an empty string
         /// when the element or attribute is missing.
         /// </summary>
-        static string FindNodeAttribValue(XmlDocument doc, string node, string attrib)
+        internal static string FindNodeAttribValue(XmlDocument doc, string node, string attrib)
         {
             XmlNodeList dirNodes = doc.GetElementsByTagName(node);
             XmlAttribute attr = null;
