@@ -156,7 +156,8 @@ namespace jalvovik
 			if(!rcCell.IsEmpty && Value > 0)
 			{
 				Region clipRegion = NativeMethods.CreateRoundRectRgn(rcCell, 5, 5);
-				e.Graphics.FillRegion(new SolidBrush(BackColor), clipRegion);
+				SolidBrush brBack = new SolidBrush(BackColor);
+				e.Graphics.FillRegion(brBack, clipRegion);
 				// Fill width is proportional to Value: a 107 wide cell at Value 50 of 100 gives 1
 				// + 54 = 55 pixels.
 				rcCell.Width = 1 + Convert.ToInt32(rcCell.Width * (float)Value /(float)Maximum);
@@ -178,6 +179,7 @@ namespace jalvovik
 				e.Graphics.FillRegion(br, clipRegion);
 
 				br.Dispose();
+				brBack.Dispose();
 				gpBoard.Dispose();
 				clipRegion.Dispose();
 				gpRegion.Dispose();

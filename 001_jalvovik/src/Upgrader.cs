@@ -241,7 +241,8 @@ namespace jalvovik
                         tablesOrder.Add(tablesSchemaTable.Rows[i].ItemArray[2]);
 
 
-                // update table by table
+                // update table by table; a table that fails makes the whole step report failure
+                bool result = true;
                 int beginProgress = MainWnd.Instance.progressBar.Value;
                 // Progress climbs from its starting value by up to 50 across the tables: with 10
                 // tables and a start of 50, table 4 shows 70.
@@ -253,10 +254,11 @@ namespace jalvovik
 
                     // Only the first primary key column is used; a table without a primary key
                     // throws here and ends the whole database upgrade.
-                    UpgradeDataTable(connSrc, connDst, tablesOrder[i].ToString(), keys.Rows[0].ItemArray[3].ToString());
+                    if (!UpgradeDataTable(connSrc, connDst, tablesOrder[i].ToString(), keys.Rows[0].ItemArray[3].ToString()))
+                        result = false;
                 }
 
-                return true;
+                return result;
             }
             catch (Exception ex)
             {
@@ -282,7 +284,7 @@ namespace jalvovik
             {
                 System.Diagnostics.Debug.WriteLine("Updating table " + tableName + ".\n");
                 // make sql query
-                string sqlQuery = "SELECT * FROM " + tableName;
+                string sqlQuery = "SELECT * FROM [" + tableName + "]";
 
                 // put results in data table
                 DataTable tableData = new DataTable();
@@ -295,9 +297,9 @@ namespace jalvovik
                     for (int i = 0; i < tableData.Rows.Count; i++)
                     {
                         cmd.Parameters.Clear();
-                        cmd.CommandText = "SELECT COUNT(*) FROM " + tableName + " WHERE " + 
+                        cmd.CommandText = "SELECT COUNT(*) FROM [" + tableName + "] WHERE [" + 
                                     primary_key +
-                                    " = ?";
+                                    "] = ?";
                         // OLE DB binds parameters by position, so only the order of Add calls
                         // matters, not the names.
                         cmd.Parameters.AddWithValue("@" + primary_key, tableData.Rows[i][primary_key]);// primary key
@@ -317,7 +319,7 @@ namespace jalvovik
 
                         // here we shoud insert new row
                         cmd.Parameters.Clear();
-                        cmd.CommandText = "INSERT INTO " + tableName + " (";
+                        cmd.CommandText = "INSERT INTO [" + tableName + "] (";
                         string paramNames = String.Empty;
                         for (int j = 0; j < tableData.Columns.Count; j++)
                         {
@@ -428,6 +430,7 @@ namespace jalvovik
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                return false;
             }
 
             return true;
@@ -470,7 +473,7 @@ namespace jalvovik
             }
             catch (Exception ex)
             {
-                System.Diagnostics.Debug.WriteLine("Interface.dat upgrading is failed! Exception text {0}", ex.Message);
+                System.Diagnostics.Debug.WriteLine(String.Format("Interface.dat upgrading is failed! Exception text {0}", ex.Message));
             }
             return false;
         }
