@@ -64,7 +64,7 @@ namespace jalvovik
                 string data_file = FindNodeAttribValue(preferences_dat, "DataBase", "Location");
                 // The shipped database next to the application is the copy source; each user's
                 // database found under common application data is the target.
-                string dstConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + dir + "\\" +
+                string srcConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + dir + "\\" +
                                                 data_file;
 
                 // find all locations
@@ -88,7 +88,7 @@ namespace jalvovik
                         docDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\" + docDir;
                         // The user's interface file has the same relative folder and name as the
                         // stylesheet, with a .dat extension.
-                        string srcInterfaceName = docDir.ToString() + "\\" +
+                        string srcInterfaceName = docDir + "\\" +
                                            Path.GetDirectoryName(interfaceName) + "\\" +
                                            Path.GetFileNameWithoutExtension(interfaceName) + ".dat";
 
@@ -121,7 +121,7 @@ namespace jalvovik
                                 copy_xml_node_writer.Close();
                                 using (MemoryStream stream = new MemoryStream())
                                 {
-                                    ((XmlDocument)copy_xml_node_writer.Document).Save(stream);
+                                    copy_xml_node_writer.Document.Save(stream);
 
                                     inter_data = stream.ToArray();
                                     Xor(inter_data, 0x2A);
@@ -146,12 +146,12 @@ namespace jalvovik
                         // Each user database is filled with rows missing from the shipped one
                         // after its interface file has been handled, starting from 50 percent
                         // progress.
-                        string srcConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + docDir.ToString() + "\\" +
+                        string dstConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + docDir + "\\" +
                                                 data_file;
 
 
                         // now update data base
-                        if( UpgradeDataBase(dstConnectionString, srcConnectionString) )
+                        if( UpgradeDataBase(srcConnectionString, dstConnectionString) )
                             System.Diagnostics.Debug.WriteLine("\n\nData base successfully updated.\n");
                     }
 
@@ -420,9 +420,9 @@ namespace jalvovik
 
                         for (int fl = 0; fl < files.Length; fl++)
                         {
-                            FileInfo fullName = files[fl];
+                            FileInfo file = files[fl];
 
-                            fullName.CopyTo(dstDir + "\\" + attrsrcDir.Value + "\\" + Path.GetFileName(fullName.FullName), true);
+                            file.CopyTo(dstDir + "\\" + attrsrcDir.Value + "\\" + Path.GetFileName(file.FullName), true);
                         }
                     }                                    
                 }
